@@ -36,7 +36,7 @@ partial class AboutPanel {
 	  // 
 	  // pbxBrand
 	  // 
-	  this.pbxBrand.BackgroundImage = ((System.Drawing.Image) (ImageResources.HeadphoneIconSmall()));
+	  this.pbxBrand.BackgroundImage = ((System.Drawing.Image) (ImageResources.HeadphoneIconSmall));
 	  this.pbxBrand.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 	  this.pbxBrand.Location = new System.Drawing.Point(15, 11);
 	  this.pbxBrand.Name = "pbxBrand";

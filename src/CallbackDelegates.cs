@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using SKYPE4COMLib;
 
 /// <summary>
 /// The GUID and name must match the type library for type equivalence.

@@ -288,12 +288,31 @@ public sealed partial class GameProfileControl : UserControl {
     public GameProfileControl Owner;
     public ProcessScanContext() {
     }
+
+    public void ShowResult() {
+      this.Owner.txtProcess.Text = this.Found ? this.MatchedName : string.Empty;
+    }
   }
 
   private sealed partial class ProcessEntryContext {
     public ProcessScanContext Scan;
     public string ProcessName;
     public ProcessEntryContext() {
+    }
+
+    public bool MatchesBlacklistEntry(string entry) {
+      return this.MatchesEntry(entry);
+    }
+
+    public bool MatchesWhitelistEntry(string entry) {
+      return this.MatchesEntry(entry);
+    }
+
+    /// <summary>
+    /// The entry names this process: its file name without extension, ignoring case.
+    /// </summary>
+    private bool MatchesEntry(string entry) {
+      return string.Equals(Sumo.Path.GetFileNameWithoutExtension(entry), this.ProcessName, StringComparison.OrdinalIgnoreCase);
     }
   }
 
@@ -302,12 +321,24 @@ public sealed partial class GameProfileControl : UserControl {
     public GameProfileControl Owner;
     public FileScanContext() {
     }
+
+    public void FinishScan() {
+      progressHost.DialogResult = DialogResult.OK;
+    }
+
+    public void ApplyFiles() {
+      this.Owner.txtWhitelist.Text = string.Join(Environment.NewLine, this.Files.ToArray());
+    }
   }
 
   private sealed partial class FileEntryContext {
     public FileScanContext Scan;
     public string FilePath;
     public FileEntryContext() {
+    }
+
+    public bool MatchesFile(string entry) {
+      return string.Equals(entry, this.FilePath, StringComparison.OrdinalIgnoreCase);
     }
   }
 }

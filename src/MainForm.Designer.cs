@@ -291,6 +291,7 @@ partial class MainForm {
 	  this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 	  this.BackColor = System.Drawing.Color.FromArgb(((int) (((byte) (224)))), ((int) (((byte) (227)))), ((int) (((byte) (228)))));
 	  this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+	  this.ClientSize = new System.Drawing.Size(477, 575);
 	  this.Controls.Add(this.lblSupport);
 	  this.Controls.Add(this.lblAutoMic);
 	  this.Controls.Add(this.btnGame);

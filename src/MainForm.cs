@@ -1,6 +1,14 @@
 using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Media;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Serialization;
+using Microsoft.Win32;
 
 using Sumo.LorreTra;
 using Sumo.Framework;
@@ -17,6 +25,7 @@ public sealed partial class MainForm : Form {
   /// </summary>
   private static readonly string dataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Pelritec";
   private static readonly string configuratorFolder = dataFolder + "\\configurator";
+  private static readonly string profilePath = configuratorFolder + "\\Profile.xml";
   private static Func<string, bool> primaryFilter = new Func<string, bool>(MatchesPrimaryFilter);
   private static Func<string, bool> secondaryFilter = new Func<string, bool>(MatchesSecondaryFilter);
   private static Profile profile;
@@ -128,6 +137,370 @@ public sealed partial class MainForm : Form {
   }
 
   /// <summary>
+  /// Reads the profile file into the static profile, or takes the stock profile when there is none.
+  /// </summary>
+  private Profile GetProfile() {
+    if(File.Exists(profilePath)) {
+      using(FileStream stream = File.OpenRead(profilePath)) {
+        profile = (Profile) (new XmlSerializer(typeof(Profile)).Deserialize(stream));
+      }
+    } else {
+      profile = Profile.Default();
+    }
+
+    return profile;
+  }
+
+  private void SaveProfile() {
+    Directory.CreateDirectory(configuratorFolder);
+    using(FileStream stream = File.Create(profilePath)) {
+      new XmlSerializer(typeof(Profile)).Serialize(stream, profile);
+    }
+  }
+
+  /// <summary>
+  /// Reads the profile again and applies it. The automatic update check runs when it is on and its
+  /// delay has passed.
+  /// </summary>
+  private void Reload() {
+    this.GetProfile();
+    this.tbrVolume.Value = this.GetOutputMode() == OutputMode.Speakers ? profile.SpeakersVolume : profile.HeadphonesVolume;
+    if(this.ddlKeys.SelectedItem != null) {
+      this.OnKeyFunctionChanged(this, EventArgs.Empty);
+    }
+
+    this.ApplyRunAtStartup();
+    SkypeCallController.InitializeSkype();
+    if(profile.CheckForUpdates && profile.DelayUpdatesUntil < DateTime.Now) {
+      this.StartUpdate(false);
+    }
+
+    this.UpdateDisplay();
+  }
+
+  /// <summary>
+  /// Writes the current user's Run value when RunAtStartup is on, and removes it when off.
+  /// </summary>
+  private void ApplyRunAtStartup() {
+    using(RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run")) {
+      if(profile.RunAtStartup) {
+        key.SetValue(Application.ProductName, "\"" + Application.ExecutablePath + "\" /background");
+      } else {
+        key.DeleteValue(Application.ProductName, false);
+      }
+    }
+  }
+
+  public void ShowMainWindow() {
+    // Before the first Shown the start decides whether the window shows.
+    if(!DisplayState.IsLoaded) {
+      return;
+    }
+
+    this.Opacity = 1;
+    this.Show();
+    this.WindowState = FormWindowState.Normal;
+    this.Activate();
+  }
+
+  private void ShowStatus(string text) {
+    this.lblAutoMic.Text = text;
+  }
+
+  private void ShowNotification(string title, string text, float seconds) {
+    this.icnTray.ShowBalloonTip((int) (seconds * 1000), title, text, ToolTipIcon.Info);
+  }
+
+  private void UpdateDisplay() {
+    if(this.icnTray.ContextMenu != null) {
+      this.icnTray.ContextMenu.MenuItems[1].Checked = profile.GameSettings.GameProfileEnabled;
+      this.icnTray.ContextMenu.MenuItems[2].Checked = profile.RunAtStartup;
+    }
+
+    this.UpdateVolumeDisplay();
+  }
+
+  private void UpdateVolumeDisplay() {
+    this.icnTray.Text = string.Format("{0} {1}%{2}", this.Text, this.tbrVolume.Value, this.device.AudioEndpointVolume.Mute ? " (muted)" : string.Empty);
+  }
+
+  private OutputMode GetOutputMode() {
+    return this.outputMode;
+  }
+
+  private ChannelMode GetChannelMode() {
+    return this.channelMode;
+  }
+
+  private DigitalOutputMode GetDigitalOutputMode() {
+    return this.digitalOutputMode;
+  }
+
+  private void OnChannelChanged(object sender, EventArgs e) {
+    this.channelMode = this.ddlChannel.GetSelectedItemValue<ChannelMode>();
+  }
+
+  private void OnDigitalChanged(object sender, EventArgs e) {
+    this.digitalOutputMode = this.ddlDigital.GetSelectedItemValue<DigitalOutputMode>();
+  }
+
+  /// <summary>
+  /// A change that came from the endpoint (isChanging) is stored but not written back to it.
+  /// </summary>
+  private void OnVolumeValueChanged(object sender, EventArgs e) {
+    if(!this.isChanging) {
+      this.device.AudioEndpointVolume.MasterVolumeLevelScalar = this.tbrVolume.Value / 100f;
+    }
+
+    if(this.GetOutputMode() == OutputMode.Speakers) {
+      profile.SpeakersVolume = this.tbrVolume.Value;
+    } else {
+      profile.HeadphonesVolume = this.tbrVolume.Value;
+    }
+
+    this.SaveProfile();
+    this.UpdateVolumeDisplay();
+  }
+
+  private void OnVolumeNotification(AudioData data) {
+    VolumeNotificationContext context = new VolumeNotificationContext();
+    context.Owner = this;
+    context.Data = data;
+    this.scope.Begin(new Action(context.ApplyVolume));
+  }
+
+  private void OnVolumeScroll(object sender, EventArgs e) {
+    if(Control.MouseButtons != MouseButtons.Left) {
+      return;
+    }
+
+    Point position = new Point(this.tbrVolume.Width, this.tbrVolume.PointToClient(Control.MousePosition).Y - 10);
+    this.toolTip.Show(this.tbrVolume.Value.ToString(), this.tbrVolume, position, 500);
+  }
+
+  private void OnVolumeMouseUp(object sender, MouseEventArgs e) {
+    SystemSounds.Beep.Play();
+  }
+
+  private void OnOverlayVolumeChanged(object sender, Sumo.DataEventArgs<int> e) {
+    this.device.AudioEndpointVolume.MasterVolumeLevelScalar = e.Value / 100f;
+  }
+
+  private void OnOverlayMuteClicked(object sender, EventArgs e) {
+    this.device.AudioEndpointVolume.Mute = !this.device.AudioEndpointVolume.Mute;
+  }
+
+  /// <summary>
+  /// Switches between headphones and speakers; the slider takes the stored volume of the new output.
+  /// </summary>
+  private void OnOverlayOutputClicked(object sender, EventArgs e) {
+    this.outputMode = this.outputMode == OutputMode.Headphones ? OutputMode.Speakers : OutputMode.Headphones;
+    DisplayState.OutputMode = this.outputMode;
+    this.tbrVolume.Value = this.outputMode == OutputMode.Speakers ? profile.SpeakersVolume : profile.HeadphonesVolume;
+    this.volumeOverlay.QueueOutputIconUpdate();
+  }
+
+  private void OnOverlayTimerElapsed(object sender, EventArgs e) {
+    this.overlayTimer.RefreshingStop();
+    this.scope.Begin(new Action(this.ShowOverlay));
+  }
+
+  private void ShowOverlay() {
+    this.volumeOverlay.Location = DisplayState.GetOverlayLocation(this.volumeOverlay.Size);
+    this.volumeOverlay.Show();
+    this.volumeOverlay.Activate();
+  }
+
+  /// <summary>
+  /// A left click opens the overlay once overlayTimer elapses, unless a double click stops it first.
+  /// </summary>
+  private void OnTrayMouseClick(object sender, MouseEventArgs e) {
+    if(e.Button == MouseButtons.Left) {
+      this.overlayTimer.Reset();
+    }
+  }
+
+  private void OnTrayDoubleClick(object sender, EventArgs e) {
+    this.overlayTimer.RefreshingStop();
+    this.ShowMainWindow();
+  }
+
+  private void OnShowMenuClick(object sender, EventArgs e) {
+    this.ShowMainWindow();
+  }
+
+  private void OnGameMenuClick(object sender, EventArgs e) {
+    profile.GameSettings.GameProfileEnabled = !profile.GameSettings.GameProfileEnabled;
+    this.SaveProfile();
+    this.UpdateDisplay();
+  }
+
+  private void OnAutoMenuClick(object sender, EventArgs e) {
+    profile.RunAtStartup = !profile.RunAtStartup;
+    this.SaveProfile();
+    this.ApplyRunAtStartup();
+    this.UpdateDisplay();
+  }
+
+  private void OnReloadMenuClick(object sender, EventArgs e) {
+    this.Reload();
+  }
+
+  private void HandleSizeChanged(object sender, EventArgs e) {
+    if(this.WindowState == FormWindowState.Minimized) {
+      this.Hide();
+    }
+  }
+
+  /// <summary>
+  /// Closing by the user hides the window to the tray, unless the program is closing itself.
+  /// </summary>
+  private void HandleFormClosing(object sender, FormClosingEventArgs e) {
+    if(e.CloseReason == CloseReason.UserClosing && !this.isClosing) {
+      e.Cancel = true;
+      this.Hide();
+    }
+  }
+
+  private void ClearKeys() {
+    this.txtKeys.Text = string.Empty;
+  }
+
+  private void OnKeysEnabledChanged(object sender, EventArgs e) {
+    this.ShowStatus(this.chkKeysEnabled.Checked ? "Hotkeys on" : "Hotkeys off");
+  }
+
+  private void OnKeyFunctionChanged(object sender, EventArgs e) {
+    KeyFunctionContext context = new KeyFunctionContext();
+    context.Function = this.ddlKeys.GetSelectedItemValue<KeyFunction>();
+    KeyBinding binding = profile.KeyBindings.FirstOrDefault<KeyBinding>(new Func<KeyBinding, bool>(context.MatchesBinding));
+    if(binding == null) {
+      this.ClearKeys();
+    } else {
+      this.txtKeys.Text = new KeysConverter().ConvertToString(binding.Key);
+    }
+  }
+
+  /// <summary>
+  /// The pressed key, with its modifiers, becomes the selected function's key.
+  /// </summary>
+  private void OnKeysPreviewKeyDown(object sender, PreviewKeyDownEventArgs e) {
+    KeyMappingContext context = new KeyMappingContext();
+    context.Function = this.ddlKeys.GetSelectedItemValue<KeyFunction>();
+    context.Key = e.KeyData;
+    e.IsInputKey = true;
+    profile.KeyBindings.RemoveAll(new Predicate<KeyBinding>(context.MatchesFunction));
+    profile.KeyBindings.Add(new KeyBinding(context.Function, context.Key));
+    this.txtKeys.Text = new KeysConverter().ConvertToString(context.Key);
+    this.SaveProfile();
+  }
+
+  private void OnClearKeysClick(object sender, EventArgs e) {
+    KeyFunctionContext context = new KeyFunctionContext();
+    context.Function = this.ddlKeys.GetSelectedItemValue<KeyFunction>();
+    profile.KeyBindings.RemoveAll(new Predicate<KeyBinding>(context.MatchesBinding));
+    this.ClearKeys();
+    this.SaveProfile();
+  }
+
+  private void OnHookKeyPressed(object sender, Sumo.Framework.KeyPressEventArgs e) {
+    KeyPressContext context = new KeyPressContext();
+    context.Owner = this;
+    context.KeyEvent = e;
+    this.scope.Begin(new Action(context.RunBindings));
+  }
+
+  private static bool MatchesPrimaryFilter(string processName) {
+    ValueContext context = new ValueContext();
+    context.Text = processName;
+    return profile.GameSettings.GameWhiteList.Any<string>(new Func<string, bool>(context.MatchesEntry));
+  }
+
+  private static bool MatchesSecondaryFilter(string processName) {
+    ValueContext context = new ValueContext();
+    context.Text = processName;
+    return profile.GameSettings.GameBlackList.Any<string>(new Func<string, bool>(context.MatchesEntry));
+  }
+
+  /// <summary>
+  /// While the game profile is on: a black-listed process clears what was found, the first
+  /// white-listed one is the running game. The result switches the channel mode on the UI thread.
+  /// </summary>
+  private void OnProfileTimerElapsed(object sender, EventArgs e) {
+    if(!profile.GameSettings.GameProfileEnabled) {
+      return;
+    }
+
+    ChannelSwitchContext context = new ChannelSwitchContext();
+    context.Owner = this;
+    foreach(Process process in Process.GetProcesses()) {
+      try {
+        if(secondaryFilter(process.ProcessName)) {
+          context.SurroundRequested = false;
+          continue;
+        }
+
+        if(primaryFilter(process.ProcessName)) {
+          context.SurroundRequested = true;
+          break;
+        }
+      }
+      catch(Exception) {
+      }
+    }
+
+    context.ShowImage = context.SurroundRequested;
+    this.scope.Begin(new Action(context.ApplyChannelSwitch));
+    this.scope.Begin(new Action(context.UpdateProfileImage));
+  }
+
+  private void OnGameClick(object sender, EventArgs e) {
+    GameProfileControl control = new GameProfileControl(profile.GameSettings, this.GetChannelMode());
+    using(Sumo.Framework.Dialogs.ToolboxHost host = new Sumo.Framework.Dialogs.ToolboxHost("Game Config", control, true)) {
+      if(host.ShowDialog(this) == DialogResult.OK) {
+        profile.GameSettings = control.GetSettings();
+        this.SaveProfile();
+        this.UpdateDisplay();
+      }
+    }
+  }
+
+  /// <summary>
+  /// Saves, then opens the profile file with the system's handler.
+  /// </summary>
+  private void OnProfileClick(object sender, EventArgs e) {
+    this.SaveProfile();
+    Process.Start(profilePath.Replace('\\', Path.DirectorySeparatorChar));
+  }
+
+  private void OnRebootClick(object sender, EventArgs e) {
+    this.isClosing = true;
+    Application.Restart();
+  }
+
+  private void OnSupportClick(object sender, EventArgs e) {
+    Process.Start(ConfigurationManager.AppSettings["SupportAddress"]);
+  }
+
+  private void OnUpdateClick(object sender, EventArgs e) {
+    this.StartUpdate(true);
+  }
+
+  /// <summary>
+  /// Checks the update feed on updateThread; forceUpdate also reports "no update" and failures.
+  /// </summary>
+  private void StartUpdate(bool forceUpdate) {
+    UpdateContext context = new UpdateContext();
+    context.Owner = this;
+    context.ForceUpdate = forceUpdate;
+    context.Update = new Sumo.Framework.Dialogs.Update(ConfigurationManager.AppSettings["UpdateFeed"]);
+    this.updateThreadStart = new ThreadStart(context.Run);
+    this.updateThread = new Thread(this.updateThreadStart);
+    this.updateThread.IsBackground = true;
+    this.updateThread.Start();
+  }
+
+  /// <summary>
   /// Lets a callback reach both the form and the hook's key event.
   /// </summary>
   private sealed class KeyPressContext {
@@ -136,10 +509,61 @@ public sealed partial class MainForm : Form {
     public KeyPressContext() {
     }
 
+    /// <summary>
+    /// Runs, on the UI thread, every function bound to the pressed key while the hotkeys are on.
+    /// </summary>
+    public void RunBindings() {
+      if(!this.Owner.chkKeysEnabled.Checked) {
+        return;
+      }
+
+      foreach(KeyBinding binding in profile.KeyBindings.ToArray()) {
+        if(binding.Key == this.KeyEvent.Key) {
+          KeyBindingContext context = new KeyBindingContext();
+          context.Parent = this;
+          context.Binding = binding;
+          context.Run();
+        }
+      }
+    }
+
     internal sealed class KeyBindingContext {
       public KeyPressContext Parent;
       public KeyBinding Binding;
       public KeyBindingContext() {
+      }
+
+      public void Run() {
+        MainForm owner = this.Parent.Owner;
+        switch(this.Binding.KeyFunction) {
+          case KeyFunction.ToggleOutput:
+            owner.OnOverlayOutputClicked(owner, EventArgs.Empty);
+            break;
+          case KeyFunction.VolumeUp:
+            owner.tbrVolume.Value = Math.Min(owner.tbrVolume.Maximum, owner.tbrVolume.Value + owner.volumeStep);
+            break;
+          case KeyFunction.VolumeDown:
+            owner.tbrVolume.Value = Math.Max(owner.tbrVolume.Minimum, owner.tbrVolume.Value - owner.volumeStep);
+            break;
+          case KeyFunction.VolumeMute:
+            owner.OnOverlayMuteClicked(owner, EventArgs.Empty);
+            break;
+          case KeyFunction.SkypeAnswerCall:
+            SkypeCallController.AnswerCall();
+            break;
+          case KeyFunction.SkypeEndCall:
+            SkypeCallController.HangUpCall();
+            break;
+          case KeyFunction.SkypeVideoStart:
+            SkypeCallController.StartVideoSend();
+            break;
+          case KeyFunction.SkypeVideoStop:
+            SkypeCallController.StopVideoSend();
+            break;
+          case KeyFunction.SkypeRedial:
+            SkypeCallController.RedialCall();
+            break;
+        }
       }
     }
   }
@@ -149,11 +573,19 @@ public sealed partial class MainForm : Form {
     public Keys Key;
     public KeyMappingContext() {
     }
+
+    public bool MatchesFunction(KeyBinding binding) {
+      return binding.KeyFunction == this.Function;
+    }
   }
 
   private sealed class KeyFunctionContext {
     public KeyFunction Function;
     public KeyFunctionContext() {
+    }
+
+    public bool MatchesBinding(KeyBinding binding) {
+      return binding.KeyFunction == this.Function;
     }
   }
 
@@ -168,11 +600,28 @@ public sealed partial class MainForm : Form {
     public AudioData Data;
     public VolumeNotificationContext() {
     }
+
+    /// <summary>
+    /// Moves the slider to the endpoint's volume without writing it back (isChanging).
+    /// </summary>
+    public void ApplyVolume() {
+      this.Owner.isChanging = true;
+      this.Owner.tbrVolume.Value = Math.Max(this.Owner.tbrVolume.Minimum, Convert.ToInt32(this.Data.MasterVolume * 100));
+      this.Owner.isChanging = false;
+      this.Owner.UpdateVolumeDisplay();
+    }
   }
 
   private sealed class ValueContext {
     public string Text;
     public ValueContext() {
+    }
+
+    /// <summary>
+    /// The list entry names the process Text: its file name without extension, ignoring case.
+    /// </summary>
+    public bool MatchesEntry(string entry) {
+      return string.Equals(Sumo.Path.GetFileNameWithoutExtension(entry), this.Text, StringComparison.OrdinalIgnoreCase);
     }
   }
 
@@ -181,6 +630,48 @@ public sealed partial class MainForm : Form {
     public MainForm Owner;
     public bool ForceUpdate;
     public UpdateContext() {
+    }
+
+    /// <summary>
+    /// Runs on updateThread; the answer is shown on the UI thread. A failure is shown only when forced.
+    /// </summary>
+    public void Run() {
+      try {
+        this.Update.Check();
+      }
+      catch(Exception error) {
+        if(this.ForceUpdate) {
+          ErrorDialogContext context = new ErrorDialogContext();
+          context.Context = this;
+          context.Error = error;
+          this.Owner.scope.Begin(new Action(context.ShowError));
+        }
+
+        return;
+      }
+
+      this.Owner.scope.Begin(new Action(this.ShowResult));
+    }
+
+    /// <summary>
+    /// A newer version is offered: Yes opens its download, No delays the automatic check a week.
+    /// </summary>
+    public void ShowResult() {
+      if(!this.Update.IsNewerThan(typeof(MainForm).Assembly.GetName().Version)) {
+        if(this.ForceUpdate) {
+          MessageBox.Show(this.Owner, "You have the newest version.", "Check for Updates");
+        }
+
+        return;
+      }
+
+      string text = string.Format("Version {0} is available. Download it now?\n(No asks again in a week.)", this.Update.Version);
+      if(MessageBox.Show(this.Owner, text, "Check for Updates", MessageBoxButtons.YesNo) == DialogResult.Yes) {
+        Process.Start(this.Update.DownloadAddress);
+      } else {
+        profile.DelayUpdatesUntil = DateTime.Now.AddDays(7);
+        this.Owner.SaveProfile();
+      }
     }
   }
 
@@ -230,7 +721,7 @@ public sealed partial class MainForm : Form {
     /// True shows the small speaker icon; false clears the image.
     /// </summary>
     public void UpdateProfileImage() {
-      this.Owner.pbxHeadphones.BackgroundImage = this.ShowImage ? ImageResources.SpeakerIconSmall() : null;
+      this.Owner.pbxHeadphones.BackgroundImage = this.ShowImage ? ImageResources.SpeakerIconSmall : null;
     }
   }
 }

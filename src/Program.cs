@@ -42,6 +42,24 @@ internal static partial class Startup
         }
     }
 
+    /// <summary>
+    /// A normal start shows and activates the main window.
+    /// </summary>
+    static void form_StartNormal(object sender, EventArgs e)
+    {
+        DisplayState.IsLoaded = true;
+        ((MainForm)sender).ShowMainWindow();
+    }
+
+    /// <summary>
+    /// "/background" leaves only the tray icon.
+    /// </summary>
+    static void form_StartMinimized(object sender, EventArgs e)
+    {
+        DisplayState.IsLoaded = true;
+        ((MainForm)sender).Hide();
+    }
+
     static void CacheHandler(object sender, UnhandledExceptionEventArgs e)
     {
         var exception = e.ExceptionObject as Exception;

@@ -14,6 +14,18 @@ public sealed partial class SkypeCallController
         currentCall = pCall;
     }
 
+    /// <summary>
+    /// Creates the Skype object once and listens to its calls.
+    /// </summary>
+    public static void InitializeSkype()
+    {
+        if (SkypeCallController.skype != null)
+            return;
+
+        SkypeCallController.skype = new SKYPE4COMLib.Skype();
+        SkypeCallController.skype.CallStatus += new CallStatusEventHandler(skype_CallStatus);
+    }
+
     public static bool HasActiveCalls()
     {
         // Initialises Skype first, so callers may use skype once this returns true.

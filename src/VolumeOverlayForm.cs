@@ -145,7 +145,7 @@ public sealed class VolumeOverlayForm : Form
 	/// Lock-free subscribe. If another thread swapped the delegate between the read and the
 	/// exchange, the loop retries, so no handler is lost.
 	/// </summary>
-	public void add_VolumeChanged(EventHandler<DataEventArgs<int>> value)
+	public void AddVolumeChanged(EventHandler<DataEventArgs<int>> value)
 	{
 		EventHandler<DataEventArgs<int>> lastHandler;
 		EventHandler<DataEventArgs<int>> currentHandler = this.volumeChanged;
@@ -157,7 +157,7 @@ public sealed class VolumeOverlayForm : Form
 		} while (currentHandler != lastHandler);
 	}
 
-	public void remove_VolumeChanged(EventHandler<DataEventArgs<int>> value)
+	public void RemoveVolumeChanged(EventHandler<DataEventArgs<int>> value)
 	{
 		EventHandler<DataEventArgs<int>> lastHandler;
 		EventHandler<DataEventArgs<int>> currentHandler = this.volumeChanged;
@@ -306,10 +306,10 @@ public sealed class VolumeOverlayForm : Form
 		var mode = DisplayState.OutputMode;
 		Image image;
 
-		// Any mode other than MOTU shows the headphone image.
+		// Speakers shows the speaker image; any other mode shows the headphone image.
 		switch (mode)
 		{
-			case Sumo.LorreTra.OutputMode.MOTU:
+			case Sumo.LorreTra.OutputMode.Speakers:
 				image = ImageResources.SpeakerOutputImage;
 				break;
 			default:

@@ -1,0 +1,82 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Sumo.LorreTra;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Builds the program's forms on the test thread and reaches their parts. The test command gives
+/// the run a temporary HOME, so the profile file and the registry live there.
+/// </summary>
+internal static class Ui
+{
+    public static readonly string ProfilePath =
+        Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Pelritec\\configurator\\Profile.xml";
+
+    /// <summary>
+    /// A MainForm as the program builds it, from the stock profile unless a file is written first.
+    /// </summary>
+    public static MainForm NewMainForm(bool keepProfile = false)
+    {
+        UseWinFormsContext();
+        if (!keepProfile)
+            File.Delete(ProfilePath.Replace('\\', '/'));
+        return new MainForm();
+    }
+
+    public static void UseWinFormsContext()
+    {
+        if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+    }
+
+    public static T Find<T>(Control parent, string name) where T : Control
+    {
+        return (T)parent.Controls.Find(name, true)[0];
+    }
+
+    public static T Field<T>(object owner, string name)
+    {
+        var type = owner as Type ?? owner.GetType();
+        var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+        return (T)field.GetValue(owner is Type ? null : owner);
+    }
+
+    public static object Call(object owner, string name, params object[] args)
+    {
+        var type = owner as Type ?? owner.GetType();
+        var method = type.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+        return method.Invoke(owner is Type ? null : owner, args);
+    }
+
+    public static Profile Profile
+    {
+        get { return Field<Profile>(typeof(MainForm), "profile"); }
+    }
+
+    /// <summary>
+    /// Runs the message loop until the condition holds, or the time is up.
+    /// </summary>
+    public static bool PumpUntil(Func<bool> condition, int milliseconds = 5000)
+    {
+        var watch = Stopwatch.StartNew();
+        while (!condition())
+        {
+            if (watch.ElapsedMilliseconds > milliseconds)
+                return false;
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        return true;
+    }
+
+    public static void Pump(int milliseconds)
+    {
+        PumpUntil(() => false, milliseconds);
+    }
+}
