@@ -28,6 +28,8 @@ namespace Sumo.Framework.Dialogs
             this.browseButton.Dock = DockStyle.Right;
             this.browseButton.Width = 30;
             this.browseButton.Text = "...";
+            this.browseButton.ForeColor = SystemColors.ControlText;
+            this.browseButton.BackColor = SystemColors.Control;
             this.browseButton.Click += new EventHandler(this.OnBrowseClick);
             this.textBox.Dock = DockStyle.Fill;
             this.textBox.TextChanged += new EventHandler(this.OnTextBoxTextChanged);
