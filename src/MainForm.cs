@@ -198,8 +198,8 @@ public sealed partial class MainForm : Form {
     }
 
     this.Opacity = 1;
-    this.Show();
     this.WindowState = FormWindowState.Normal;
+    this.Show();
     this.Activate();
   }
 

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using CoreAudioApi;
+using Sumo.Framework;
 using Sumo.LorreTra;
 using Xunit;
 
@@ -15,6 +18,8 @@ using Xunit;
 /// </summary>
 internal static class Ui
 {
+    private static readonly List<MainForm> forms = new List<MainForm>();
+
     public static readonly string ProfilePath =
         Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Pelritec\\configurator\\Profile.xml";
 
@@ -26,7 +31,16 @@ internal static class Ui
         UseWinFormsContext();
         if (!keepProfile)
             File.Delete(ProfilePath.Replace('\\', '/'));
-        return new MainForm();
+        // As in a new process: the forms of earlier tests no longer hear the endpoint or their timers.
+        var endpoint = new MMDeviceEnumerator().GetDefaultAudioEndpoint(EDataFlow.eRender, ERole.eMultimedia).AudioEndpointVolume;
+        typeof(AudioEndpointVolume).GetField("OnVolumeNotification", Any).SetValue(endpoint, null);
+        foreach (var form in forms)
+        {
+            Field<SimpleTimer>(form, "profileTimer").RefreshingStop();
+            Field<SimpleTimer>(form, "overlayTimer").RefreshingStop();
+        }
+        forms.Add(new MainForm());
+        return forms[forms.Count - 1];
     }
 
     public static void UseWinFormsContext()
@@ -40,17 +54,19 @@ internal static class Ui
         return (T)parent.Controls.Find(name, true)[0];
     }
 
+    public const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
     public static T Field<T>(object owner, string name)
     {
         var type = owner as Type ?? owner.GetType();
-        var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+        var field = type.GetField(name, Any);
         return (T)field.GetValue(owner is Type ? null : owner);
     }
 
     public static object Call(object owner, string name, params object[] args)
     {
         var type = owner as Type ?? owner.GetType();
-        var method = type.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+        var method = type.GetMethod(name, Any);
         return method.Invoke(owner is Type ? null : owner, args);
     }
 
