@@ -7,13 +7,11 @@ namespace CoreAudioApi
 {
     public enum EDataFlow
     {
-        eRender,
-        eCapture
+        eRender
     }
 
     public enum ERole
     {
-        eConsole,
         eMultimedia
     }
 
@@ -21,14 +19,12 @@ namespace CoreAudioApi
 
     public class AudioVolumeNotificationData
     {
-        public AudioVolumeNotificationData(float masterVolume, bool muted)
+        public AudioVolumeNotificationData(float masterVolume)
         {
             this.MasterVolume = masterVolume;
-            this.Muted = muted;
         }
 
         public float MasterVolume { get; private set; }
-        public bool Muted { get; private set; }
     }
 
     public class AudioEndpointVolume
@@ -68,7 +64,7 @@ namespace CoreAudioApi
             Console.Error.WriteLine("audio endpoint: volume {0:0.00}, mute {1}", newLevel, newMute ? "on" : "off");
             var handler = this.OnVolumeNotification;
             if (handler != null)
-                handler(new AudioVolumeNotificationData(newLevel, newMute));
+                handler(new AudioVolumeNotificationData(newLevel));
         }
     }
 
@@ -86,10 +82,11 @@ namespace CoreAudioApi
     {
         private static readonly MMDevice defaultRender = new MMDevice();
 
+        /// <summary>
+        /// The one default playback endpoint, the same for every caller.
+        /// </summary>
         public MMDevice GetDefaultAudioEndpoint(EDataFlow dataFlow, ERole role)
         {
-            if (dataFlow != EDataFlow.eRender)
-                throw new NotSupportedException("The stand-in has only a playback endpoint.");
             return defaultRender;
         }
     }
