@@ -108,7 +108,7 @@ public class GameProfileTests
             }
 
             Assert.Equal(new[] { "game.exe", "btnOk" }, Ui.Profile.GameSettings.GameWhiteList);
-            Assert.Contains("<string>btnOk</string>", File.ReadAllText(Ui.ProfilePath.Replace('\\', '/')));
+            Assert.Contains("<string>btnOk</string>", File.ReadAllText(Ui.ProfilePath));
         }
     }
 }

@@ -40,7 +40,7 @@ public class ProfileTests
     {
         using (var form = Ui.NewMainForm())
         {
-            var path = Ui.ProfilePath.Replace('\\', '/');
+            var path = Ui.ProfilePath;
             File.WriteAllText(path, File.ReadAllText(path).Replace("<HeadphonesVolume>25<", "<HeadphonesVolume>70<"));
             Ui.Call(form, "OnReloadMenuClick", form, EventArgs.Empty);
             Assert.Equal(70, Ui.Find<TrackBar>(form, "tbrVolume").Value);

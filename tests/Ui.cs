@@ -21,7 +21,7 @@ internal static class Ui
     private static readonly List<MainForm> forms = new List<MainForm>();
 
     public static readonly string ProfilePath =
-        Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Pelritec\\configurator\\Profile.xml";
+        Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/Pelritec/configurator/Profile.xml";
 
     /// <summary>
     /// A MainForm as the program builds it, from the stock profile unless a file is written first.
@@ -30,7 +30,7 @@ internal static class Ui
     {
         UseWinFormsContext();
         if (!keepProfile)
-            File.Delete(ProfilePath.Replace('\\', '/'));
+            File.Delete(ProfilePath);
         // As in a new process: the forms of earlier tests no longer hear the endpoint or their timers.
         var endpoint = new MMDeviceEnumerator().GetDefaultAudioEndpoint(EDataFlow.eRender, ERole.eMultimedia).AudioEndpointVolume;
         typeof(AudioEndpointVolume).GetField("OnVolumeNotification", Any).SetValue(endpoint, null);
