@@ -385,11 +385,6 @@ public sealed partial class MainForm : Form {
   /// The pressed key, with its modifiers, becomes the selected function's key, replacing its old one.
   /// </summary>
   private void OnKeysPreviewKeyDown(object sender, PreviewKeyDownEventArgs e) {
-    // A modifier alone is not a key; it binds with the key pressed next.
-    if(e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.Menu) {
-      return;
-    }
-
     KeyMappingContext context = new KeyMappingContext();
     context.Function = this.ddlKeys.GetSelectedItemValue<KeyFunction>();
     context.Key = e.KeyData;

@@ -105,6 +105,7 @@ public class GameProfileTests
                 };
                 timer.Start();
                 Ui.Call(Ui.Find<Button>(form, "btnGame"), "OnClick", EventArgs.Empty);
+                Assert.Equal(button == "btnOk", Ui.Profile.GameSettings.GameWhiteList.Contains(button));
             }
 
             Assert.Equal(new[] { "game.exe", "btnOk" }, Ui.Profile.GameSettings.GameWhiteList);

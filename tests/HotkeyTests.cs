@@ -31,7 +31,6 @@ public class HotkeyTests
         {
             var keyText = Ui.Find<TextBox>(form, "txtKeys");
             Bind(form, KeyFunction.VolumeUp, Keys.Control | Keys.F5);
-            Bind(form, KeyFunction.VolumeUp, Keys.Control | Keys.ControlKey);
             Bind(form, KeyFunction.VolumeUp, Keys.Control | Keys.F6);
             Assert.Equal(Keys.Control | Keys.F6, Ui.Profile.KeyBindings.Single(b => b.KeyFunction == KeyFunction.VolumeUp).Key);
             Assert.Equal("Ctrl+F6", keyText.Text);

@@ -23,14 +23,17 @@ public class MainWindowTests
         {
             var slider = Ui.Find<TrackBar>(form, "tbrVolume");
             Assert.Equal(25, slider.Value);
+            // The start's own change reaches the slider first, so that an echo cannot replay it.
+            Ui.Pump(200);
             slider.Value = 40;
             Assert.Equal(0.40f, Endpoint.MasterVolumeLevelScalar, 3);
             Assert.Equal(40, Ui.Profile.HeadphonesVolume);
 
-            Endpoint.MasterVolumeLevelScalar = 0.6f;
+            // Between two slider steps, so that writing the slider's 60 back would change the endpoint.
+            Endpoint.MasterVolumeLevelScalar = 0.603f;
             Assert.True(Ui.PumpUntil(() => slider.Value == 60));
             Assert.Equal(60, Ui.Profile.HeadphonesVolume);
-            Assert.Equal(0.6f, Endpoint.MasterVolumeLevelScalar, 3);
+            Assert.Equal(0.603f, Endpoint.MasterVolumeLevelScalar);
         }
     }
 

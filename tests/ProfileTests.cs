@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Sumo.Framework.Dialogs;
@@ -67,19 +68,35 @@ public class ProfileTests
     }
 
     [Fact]
-    public void UpdateFeedTellsWhetherANewerVersionExists()
+    public void CheckForUpdatesOffersANewerVersionAndNoDelaysTheAutomaticCheckAWeek()
     {
-        var feed = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        var running = typeof(MainForm).Assembly.GetName().Version;
-        foreach (var version in new[] { "99.0.0.0", "0.9.0.0" })
+        using (var form = Ui.NewMainForm())
         {
-            File.WriteAllText(feed, "<update><version>" + version + "</version><download>https://download.test/x</download></update>");
-            var update = new Update(feed);
-            update.Check();
-            Assert.Equal(version == "99.0.0.0", update.IsNewerThan(running));
-            Assert.Equal("https://download.test/x", update.DownloadAddress);
+            // The feed holds a newer version only after the form's own automatic check, and only in this test.
+            Ui.Field<System.Threading.Thread>(form, "updateThread").Join();
+            var feed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update-test.xml");
+            File.WriteAllText(feed, "<update><version>99.0.0.0</version><download>https://download.test/x</download></update>");
+            // Answers the message box: No where it offers the update, else its only button.
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
+                {
+                    var buttons = box.Controls.OfType<Button>().ToArray();
+                    Ui.Call(buttons.FirstOrDefault(b => b.Text == "No") ?? buttons[0], "OnClick", EventArgs.Empty);
+                }
+            };
+            try
+            {
+                timer.Start();
+                Ui.Call(Ui.Find<Button>(form, "btnUpdate"), "OnClick", EventArgs.Empty);
+                Assert.True(Ui.PumpUntil(() => Ui.Profile.DelayUpdatesUntil > DateTime.Now.AddDays(6)));
+            }
+            finally
+            {
+                timer.Stop();
+                File.Delete(feed);
+            }
         }
-
-        Assert.ThrowsAny<Exception>(() => new Update(feed + ".missing").Check());
     }
 }

@@ -20,8 +20,7 @@ internal static class Ui
 {
     private static readonly List<MainForm> forms = new List<MainForm>();
 
-    public static readonly string ProfilePath =
-        Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/Pelritec/configurator/Profile.xml";
+    public static readonly string ProfilePath = Field<string>(typeof(MainForm), "profilePath");
 
     /// <summary>
     /// A MainForm as the program builds it, from the stock profile unless a file is written first.

@@ -31,7 +31,9 @@ namespace Sumo.Framework.Dialogs
         {
             if (string.IsNullOrEmpty(this.feedAddress))
                 throw new InvalidOperationException("No update feed is set.");
-            var address = new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), this.feedAddress);
+            // The folder ends in a separator, so that a relative address stays inside it.
+            var folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+            var address = new Uri(new Uri(folder), this.feedAddress);
             using (var client = new WebClient())
             {
                 var feed = XDocument.Parse(client.DownloadString(address)).Root;
