@@ -53,8 +53,8 @@ public sealed partial class GameProfileControl : UserControl {
 
   private static AboutPanel progressPanel = new AboutPanel();
   /// <summary>
-  /// Static, so all instances share one progress dialog. PopulateFiles sets its DialogResult from
-  /// the worker thread.
+  /// Static, so all instances share one progress dialog. PopulateFiles sets its DialogResult
+  /// through scope, on the UI thread.
   /// </summary>
   private static Sumo.Framework.Dialogs.ToolboxHost progressHost = new Sumo.Framework.Dialogs.ToolboxHost("Populating", progressPanel, false);
 
@@ -182,27 +182,36 @@ public sealed partial class GameProfileControl : UserControl {
     FileEntryContext entry;
     FileScanContext scan = new FileScanContext();
     scan.Owner = this;
-    files = Sumo.Directory.GetFiles(((Control) (this.fscFile)).Text, "*.exe", SearchOption.AllDirectories);
-    scan.Files = new List<string>();
-    whitelistFilter = null;
-    entry = new FileEntryContext();
-    entry.Scan = scan;
-    foreach(string file in files) {
-      entry.FilePath = file;
-      if(whitelistFilter == null) {
-        // Bound once to the single entry object; its FilePath changes each pass, so the filter
-        // always sees the current file.
-        whitelistFilter = new Func<string, bool>(entry.MatchesFile);
-      }
+    try {
+      files = Sumo.Directory.GetFiles(((Control) (this.fscFile)).Text, "*.exe", SearchOption.AllDirectories);
+      scan.Files = new List<string>();
+      whitelistFilter = null;
+      entry = new FileEntryContext();
+      entry.Scan = scan;
+      foreach(string file in files) {
+        entry.FilePath = file;
+        if(whitelistFilter == null) {
+          // Bound once to the single entry object; its FilePath changes each pass, so the filter
+          // always sees the current file.
+          whitelistFilter = new Func<string, bool>(entry.MatchesFile);
+        }
 
-      whitelisted = this.GetSettings().GameWhiteList.Where<string>(whitelistFilter).Count<string>() > 0;
-      if(!whitelisted && !this.IsIgnored(entry.FilePath)) {
-        scan.Files.Add(entry.FilePath);
+        whitelisted = this.GetSettings().GameWhiteList.Where<string>(whitelistFilter).Count<string>() > 0;
+        if(!whitelisted && !this.IsIgnored(entry.FilePath)) {
+          scan.Files.Add(entry.FilePath);
+        }
       }
     }
+    catch(Exception ex) when(!(ex is ThreadAbortException)) {
+      // An unreadable subfolder or an invalid ignore pattern ends the scan with an error, and the
+      // whitelist is left as it was.
+      scan.Error = ex;
+      this.scope.Begin(new Action(scan.FailScan));
+      return;
+    }
 
-    // Populate treats OK as normal completion; any other dialog result aborts this thread.
-    progressHost.DialogResult = DialogResult.OK;
+    // Populate treats OK as normal completion; any other dialog result aborts this thread. The
+    // result is set on the UI thread, inside the dialog's own loop.
     this.scope.Begin(new Action(scan.FinishScan));
     scan.Files.InsertRange(0, ((IEnumerable<string>) (this.GetSettings().GameWhiteList)).ToArray<string>());
     this.scope.Begin(new Action(scan.ApplyFiles));
@@ -318,12 +327,18 @@ public sealed partial class GameProfileControl : UserControl {
 
   private sealed partial class FileScanContext {
     public List<string> Files;
+    public Exception Error;
     public GameProfileControl Owner;
     public FileScanContext() {
     }
 
     public void FinishScan() {
       progressHost.DialogResult = DialogResult.OK;
+    }
+
+    public void FailScan() {
+      progressHost.DialogResult = DialogResult.Abort;
+      MessageBox.Show(this.Error.Message, Resources.FeatureName);
     }
 
     public void ApplyFiles() {

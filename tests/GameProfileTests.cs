@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Sumo.Framework.Dialogs;
 using Sumo.LorreTra;
 using Xunit;
@@ -11,6 +12,11 @@ using Xunit;
 public class GameProfileTests
 {
     private static readonly string RunningProcess = Process.GetCurrentProcess().ProcessName;
+
+    private static ToolboxHost Progress
+    {
+        get { return Ui.Field<ToolboxHost>(typeof(GameProfileControl), "progressHost"); }
+    }
 
     /// <summary>
     /// Hosts the control as the Game Config button does; closing the host stops its process timer.
@@ -42,6 +48,38 @@ public class GameProfileTests
             Assert.Equal(new[] { "old.exe", old.ToUpperInvariant(), Path.Combine(folder, "sub/b.exe") }, control.GetSettings().GameWhiteList);
             // The dialog edits a copy: the profile's settings change only on OK.
             Assert.Equal(2, settings.GameWhiteList.Count);
+            host.Close();
+        }
+    }
+
+    [Fact]
+    public void PopulateWithAnInvalidIgnorePatternShowsTheErrorAndKeepsTheWhitelist()
+    {
+        var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "a.exe"), string.Empty);
+        var settings = new GameSettings { GameFolder = folder, GameWhiteList = { "old.exe" }, PopulateIgnoreList = { "(" } };
+
+        var shown = new List<string>();
+        var watch = Stopwatch.StartNew();
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (sender, e) =>
+        {
+            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && (f != Progress || watch.ElapsedMilliseconds > 5000)).ToArray())
+            {
+                // Mono's message box keeps its text in this field.
+                shown.Add(box == Progress ? "still populating" : Ui.Field<string>(box, "msgbox_text"));
+                Ui.Call(box == Progress ? Ui.Find<Button>(box, "btnCancel") : box.Controls.OfType<Button>().First(), "OnClick", EventArgs.Empty);
+            }
+        };
+        GameProfileControl control;
+        using (var host = Host(settings, out control))
+        {
+            timer.Start();
+            Ui.Call(Ui.Find<Button>(control, "btnPopulate"), "OnClick", EventArgs.Empty);
+            timer.Stop();
+            Assert.Contains("(", Assert.Single(shown));
+            Assert.Equal("old.exe", Ui.Find<TextBox>(control, "txtWhitelist").Text);
             host.Close();
         }
     }
