@@ -15,7 +15,7 @@ internal static partial class Startup
         {
             if (createdNew)
             {
-                AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CacheHandler);
+                AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
 
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
@@ -60,7 +60,7 @@ internal static partial class Startup
         ((MainForm)sender).Hide();
     }
 
-    static void CacheHandler(object sender, UnhandledExceptionEventArgs e)
+    static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
     {
         var exception = e.ExceptionObject as Exception;
         MessageBox.Show(exception.Message, Application.ProductName);
