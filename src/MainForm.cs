@@ -26,8 +26,8 @@ public sealed partial class MainForm : Form {
   private static readonly string dataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Pelritec";
   private static readonly string configuratorFolder = dataFolder + "\\configurator";
   private static readonly string profilePath = configuratorFolder + "\\Profile.xml";
-  private static Func<string, bool> primaryFilter = new Func<string, bool>(MatchesPrimaryFilter);
-  private static Func<string, bool> secondaryFilter = new Func<string, bool>(MatchesSecondaryFilter);
+  private static Func<string, bool> whitelistFilter = new Func<string, bool>(MatchesWhitelist);
+  private static Func<string, bool> blacklistFilter = new Func<string, bool>(MatchesBlacklist);
   private static Profile profile;
   /// <summary>
   /// Resolved once per form as the default render endpoint for the multimedia role; the shown code
@@ -410,13 +410,13 @@ public sealed partial class MainForm : Form {
     this.scope.Begin(new Action(context.RunBindings));
   }
 
-  private static bool MatchesPrimaryFilter(string processName) {
+  private static bool MatchesWhitelist(string processName) {
     ValueContext context = new ValueContext();
     context.Text = processName;
     return profile.GameSettings.GameWhiteList.Any<string>(new Func<string, bool>(context.MatchesEntry));
   }
 
-  private static bool MatchesSecondaryFilter(string processName) {
+  private static bool MatchesBlacklist(string processName) {
     ValueContext context = new ValueContext();
     context.Text = processName;
     return profile.GameSettings.GameBlackList.Any<string>(new Func<string, bool>(context.MatchesEntry));
@@ -435,12 +435,12 @@ public sealed partial class MainForm : Form {
     context.Owner = this;
     foreach(Process process in Process.GetProcesses()) {
       try {
-        if(secondaryFilter(process.ProcessName)) {
+        if(blacklistFilter(process.ProcessName)) {
           context.SurroundRequested = false;
           continue;
         }
 
-        if(primaryFilter(process.ProcessName)) {
+        if(whitelistFilter(process.ProcessName)) {
           context.SurroundRequested = true;
           break;
         }
