@@ -30,12 +30,12 @@ public sealed partial class GameProfileControl : UserControl {
     this.SetChannelMode(channelMode);
     this.SetSettings(Sumo.CloneHelper.Clone<GameSettings>(gameSettings));
     this.chkEnabled.Checked = gameSettings.GameProfileEnabled;
-    ((Control) (this.fscFile)).Text = gameSettings.GameFolder;
+    this.fscFile.Text = gameSettings.GameFolder;
     // Lists are joined by newlines. UpdateSettings splits on CR, LF, semicolon and comma, so
     // "a.exe;b.exe" comes back as two lines after reopening.
-    this.txtWhitelist.Text = (string.Join(Environment.NewLine, ((IEnumerable<string>) (gameSettings.GameWhiteList)).ToArray<string>()));
-    this.txtBlacklist.Text = (string.Join(Environment.NewLine, ((IEnumerable<string>) (gameSettings.GameBlackList)).ToArray<string>()));
-    this.txtIgnore.Text = (string.Join(Environment.NewLine, ((IEnumerable<string>) (gameSettings.PopulateIgnoreList)).ToArray<string>()));
+    this.txtWhitelist.Text = string.Join(Environment.NewLine, gameSettings.GameWhiteList.ToArray());
+    this.txtBlacklist.Text = string.Join(Environment.NewLine, gameSettings.GameBlackList.ToArray());
+    this.txtIgnore.Text = string.Join(Environment.NewLine, gameSettings.PopulateIgnoreList.ToArray());
     // Handlers are attached only after the controls are filled, so the initial fill does not call
     // UpdateSettings.
     this.chkEnabled.CheckedChanged += new EventHandler(this.OnEnabledChanged);
@@ -91,17 +91,15 @@ public sealed partial class GameProfileControl : UserControl {
   /// mid-scan, skip only that process.
   /// </summary>
   private void OnProcessTimerElapsed(object sender, EventArgs e) {
-    Process[] processes;
     bool blacklisted;
     bool whitelisted;
     ProcessEntryContext entry;
     ProcessScanContext scan = new ProcessScanContext();
     scan.Owner = this;
     this.processTimer.RefreshingStop();
-    processes = Process.GetProcesses();
     scan.Found = false;
     scan.MatchedName = string.Empty;
-    foreach(Process process in processes) {
+    foreach(Process process in Process.GetProcesses()) {
       try {
         entry = new ProcessEntryContext();
         entry.Scan = scan;
@@ -110,10 +108,10 @@ public sealed partial class GameProfileControl : UserControl {
           continue;
         }
 
-        blacklisted = ((IEnumerable<string>) (this.GetSettings().GameBlackList)).Where<string>(new Func<string, bool>(
-          entry.MatchesBlacklistEntry)).Count<string>() > 0;
-        whitelisted = ((IEnumerable<string>) (this.GetSettings().GameWhiteList)).Where<string>(new Func<string, bool>(
-          entry.MatchesWhitelistEntry)).Count<string>() > 0;
+        blacklisted = this.GetSettings().GameBlackList.Where(new Func<string, bool>(
+          entry.MatchesBlacklistEntry)).Count() > 0;
+        whitelisted = this.GetSettings().GameWhiteList.Where(new Func<string, bool>(
+          entry.MatchesWhitelistEntry)).Count() > 0;
         if (blacklisted) {
           scan.Found = false;
           continue;
@@ -183,7 +181,7 @@ public sealed partial class GameProfileControl : UserControl {
     FileScanContext scan = new FileScanContext();
     scan.Owner = this;
     try {
-      files = Sumo.Directory.GetFiles(((Control) (this.fscFile)).Text, "*.exe", SearchOption.AllDirectories);
+      files = Sumo.Directory.GetFiles(this.fscFile.Text, "*.exe", SearchOption.AllDirectories);
       scan.Files = new List<string>();
       whitelistFilter = null;
       entry = new FileEntryContext();
@@ -196,7 +194,7 @@ public sealed partial class GameProfileControl : UserControl {
           whitelistFilter = new Func<string, bool>(entry.MatchesFile);
         }
 
-        whitelisted = this.GetSettings().GameWhiteList.Where<string>(whitelistFilter).Count<string>() > 0;
+        whitelisted = this.GetSettings().GameWhiteList.Where(whitelistFilter).Count() > 0;
         if(!whitelisted && !this.IsIgnored(entry.FilePath)) {
           scan.Files.Add(entry.FilePath);
         }
@@ -213,7 +211,7 @@ public sealed partial class GameProfileControl : UserControl {
     // Populate treats OK as normal completion; any other dialog result aborts this thread. The
     // result is set on the UI thread, inside the dialog's own loop.
     this.scope.Begin(new Action(scan.FinishScan));
-    scan.Files.InsertRange(0, ((IEnumerable<string>) (this.GetSettings().GameWhiteList)).ToArray<string>());
+    scan.Files.InsertRange(0, this.GetSettings().GameWhiteList.ToArray());
     this.scope.Begin(new Action(scan.ApplyFiles));
   }
 
@@ -242,20 +240,17 @@ public sealed partial class GameProfileControl : UserControl {
   }
 
   private void Populate() {
-    DialogResult result;
     string targetFolder;
-    targetFolder = ((Control) (this.fscFile)).Text;
+    targetFolder = this.fscFile.Text;
     if(string.IsNullOrEmpty(targetFolder) || !Sumo.Directory.Exists(targetFolder)) {
-      MessageBox.Show(string.Format(Resources.GameProfilesFolderInvalidMessage, new object[] {
-      }), Resources.FeatureName);
+      MessageBox.Show(string.Format(Resources.GameProfilesFolderInvalidMessage), Resources.FeatureName);
       return;
     }
 
     // The worker starts before the modal dialog opens, so it can finish and set the dialog result
     // while the dialog is shown.
     this.StartPopulate();
-    result = progressHost.ShowDialog();
-    if(result != DialogResult.OK) {
+    if(progressHost.ShowDialog() != DialogResult.OK) {
       this.StopPopulate();
     }
   }
@@ -282,13 +277,13 @@ public sealed partial class GameProfileControl : UserControl {
   /// </summary>
   private void UpdateSettings() {
     this.GetSettings().GameProfileEnabled = this.chkEnabled.Checked;
-    this.GetSettings().GameFolder = ((Control) (this.fscFile)).Text;
-    this.GetSettings().GameWhiteList = ((IEnumerable<string>) (this.txtWhitelist.Text.Split(new[] {
-      '\r', '\n', ';', ','}, StringSplitOptions.RemoveEmptyEntries))).ToList<string>();
-    this.GetSettings().GameBlackList = ((IEnumerable<string>) (this.txtBlacklist.Text.Split(new[] {
-      '\r', '\n', ';', ','}, StringSplitOptions.RemoveEmptyEntries))).ToList<string>();
-    this.GetSettings().PopulateIgnoreList = ((IEnumerable<string>) (this.txtIgnore.Text.Split(new[] {
-      '\r', '\n', ';', ','}, StringSplitOptions.RemoveEmptyEntries))).ToList<string>();
+    this.GetSettings().GameFolder = this.fscFile.Text;
+    this.GetSettings().GameWhiteList = this.txtWhitelist.Text.Split(new[] {
+      '\r', '\n', ';', ','}, StringSplitOptions.RemoveEmptyEntries).ToList();
+    this.GetSettings().GameBlackList = this.txtBlacklist.Text.Split(new[] {
+      '\r', '\n', ';', ','}, StringSplitOptions.RemoveEmptyEntries).ToList();
+    this.GetSettings().PopulateIgnoreList = this.txtIgnore.Text.Split(new[] {
+      '\r', '\n', ';', ','}, StringSplitOptions.RemoveEmptyEntries).ToList();
   }
 
   private sealed partial class ProcessScanContext {
