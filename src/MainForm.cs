@@ -373,7 +373,7 @@ public sealed partial class MainForm : Form {
   private void OnKeyFunctionChanged(object sender, EventArgs e) {
     KeyFunctionContext context = new KeyFunctionContext();
     context.Function = this.ddlKeys.GetSelectedItemValue<KeyFunction>();
-    KeyBinding binding = profile.KeyBindings.FirstOrDefault<KeyBinding>(new Func<KeyBinding, bool>(context.MatchesBinding));
+    KeyBinding binding = profile.KeyBindings.FirstOrDefault(new Func<KeyBinding, bool>(context.MatchesBinding));
     if(binding == null) {
       this.ClearKeys();
     } else {
@@ -413,13 +413,13 @@ public sealed partial class MainForm : Form {
   private static bool MatchesWhitelist(string processName) {
     ValueContext context = new ValueContext();
     context.Text = processName;
-    return profile.GameSettings.GameWhiteList.Any<string>(new Func<string, bool>(context.MatchesEntry));
+    return profile.GameSettings.GameWhiteList.Any(new Func<string, bool>(context.MatchesEntry));
   }
 
   private static bool MatchesBlacklist(string processName) {
     ValueContext context = new ValueContext();
     context.Text = processName;
-    return profile.GameSettings.GameBlackList.Any<string>(new Func<string, bool>(context.MatchesEntry));
+    return profile.GameSettings.GameBlackList.Any(new Func<string, bool>(context.MatchesEntry));
   }
 
   /// <summary>
