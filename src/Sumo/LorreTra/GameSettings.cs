@@ -32,7 +32,7 @@ namespace Sumo.LorreTra
             // The object initializer replaces the empty list the constructor made; every other
             // member keeps its constructor value, so Default starts with an empty GameFolder,
             // profile disabled and empty white and black lists.
-            var a = new GameSettings { PopulateIgnoreList = new List<string> {
+            var settings = new GameSettings { PopulateIgnoreList = new List<string> {
                 StringLookup.ip(-508163309),
                 StringLookup.ip(-508163349),
                 StringLookup.ip(-508163332),
@@ -163,7 +163,7 @@ namespace Sumo.LorreTra
             } };
 
             // Callers get a new instance each time, never a shared one.
-            return a;
+            return settings;
         }
         #endregion
 

@@ -29,17 +29,17 @@ namespace Sumo.LorreTra
         /// zero. Default also leaves KeyBindings empty and DelayUpdatesUntil at DateTime.MinValue.
         /// </summary>
         public static Profile Default() {
-            var a = new Profile();
-            a.RunAtStartup = true;
+            var profile = new Profile();
+            profile.RunAtStartup = true;
 
-            a.HeadphonesVolume = 25;
-            a.SpeakersVolume = 100;
+            profile.HeadphonesVolume = 25;
+            profile.SpeakersVolume = 100;
 
-            a.GameSettings = GameSettings.Default();
+            profile.GameSettings = GameSettings.Default();
 
-            a.CheckForUpdates = true;
+            profile.CheckForUpdates = true;
 
-            return a;
+            return profile;
         }
         #endregion
 
