@@ -303,11 +303,10 @@ public sealed class VolumeOverlayForm : Form
 
 	void UpdateSourceButton()
 	{
-		var mode = DisplayState.OutputMode;
 		Image image;
 
 		// Speakers shows the speaker image; any other mode shows the headphone image.
-		switch (mode)
+		switch (DisplayState.OutputMode)
 		{
 			case Sumo.LorreTra.OutputMode.Speakers:
 				image = ImageResources.SpeakerOutputImage;
